@@ -1,0 +1,8 @@
+namespace TorbeMex
+{
+    public partial class SiteMaster
+    {
+        protected global::System.Web.UI.WebControls.ContentPlaceHolder HeadContent;
+        protected global::System.Web.UI.WebControls.ContentPlaceHolder MainContent;
+    }
+}
