@@ -24,7 +24,7 @@ namespace Microsoft.AspNet.FriendlyUrls
             var page = (Page)BuildManager.CreateInstanceFromVirtualPath("~/" + context.RouteData.Values["page"] + ".aspx", typeof(Page));
             page.PreInit += delegate
             {
-                if (page.MasterPageFile == "~/Site.Master" && WebFormsFriendlyUrlResolver.IsMobileView(context.HttpContext))
+                if (VirtualPathUtility.ToAppRelative(page.MasterPageFile ?? "/") == "~/Site.Master" && WebFormsFriendlyUrlResolver.IsMobileView(context.HttpContext))
                     page.MasterPageFile = "~/Site.Mobile.Master";
             };
             return page;

@@ -9,10 +9,10 @@ public class Site
     readonly HttpClient client = new HttpClient(new HttpClientHandler { CookieContainer = new CookieContainer() }) { BaseAddress = new Uri("http://127.0.0.1:8080/") };
     public string Path = "", Html = "";
 
-    public static void Sql(string sql)
+    public static string Sql(string sql)
     {
-        var sqlite = Process.Start("sqlite3", new[] { Root + "/src/App_Data/auction.db", sql });
-        sqlite.WaitForExit();
+        var sqlite = Process.Start(new ProcessStartInfo("sqlite3", new[] { Root + "/src/App_Data/auction.db", sql }) { RedirectStandardOutput = true })!;
+        return sqlite.StandardOutput.ReadToEnd().Trim();
     }
 
     public static string SmsTo(string mobile)
