@@ -3,8 +3,8 @@
 <html>
 <head><title>Bid Submitted</title></head>
 <body>
-    <form id="form1" runat="server">
-        <asp:Label ID="Label1" runat="server" />
-    </form>
+  <form id="form1" runat="server">
+    <asp:Label ID="Label1" runat="server" />
+  </form>
 </body>
 </html>
