@@ -21,15 +21,21 @@ namespace System.Data.OracleClient
         public string CommandText { get { return command.CommandText; } set { command.CommandText = value; } }
         public SqliteParameterCollection Parameters { get { return command.Parameters; } }
         public OracleConnection Connection { get { return connection; } set { connection = value; command.Connection = value.Sqlite; } }
-        public OracleDataReader ExecuteReader() { return new OracleDataReader(command.ExecuteReader()); }
+        // The rows are read at once, so that no read stays open to block a later write.
+        public OracleDataReader ExecuteReader()
+        {
+            DataTable table = new DataTable();
+            using (SqliteDataReader reader = command.ExecuteReader()) table.Load(reader);
+            return new OracleDataReader(table.CreateDataReader());
+        }
         public int ExecuteNonQuery() { return command.ExecuteNonQuery(); }
     }
 
     public class OracleDataReader
     {
-        SqliteDataReader reader;
+        DataTableReader reader;
 
-        internal OracleDataReader(SqliteDataReader reader) { this.reader = reader; }
+        internal OracleDataReader(DataTableReader reader) { this.reader = reader; }
         public bool HasRows { get { return reader.HasRows; } }
         public bool Read() { return reader.Read(); }
         public object this[string name] { get { return reader[name]; } }
