@@ -18,17 +18,17 @@ public class BidTests
     public async Task EmployeeFillsReviewsAndSubmitsOneBid()
     {
         var site = await AtTheBidForm("4001", "01800000001");
-        await site.Post(Form + "Button1", (Form + "txt_location", "Chittagong"), (Form + "txt_etin", "123456789012"),
-            (Form + "txt_vhlnumber", "DHA-11-2233"), (Form + "txt_bidamount", "750000"), (Form + "txt_bidamountword", "seven lakh fifty thousand"));
+        string[] bid = { "Nadia", "4001", "Audit", "Chittagong", "01800000001", "123456789012", "DHA-11-2233", "750000", "seven lakh fifty thousand" };
+        await site.Post(Form + "Button1", (Form + "txt_location", bid[3]), (Form + "txt_etin", bid[5]),
+            (Form + "txt_vhlnumber", bid[6]), (Form + "txt_bidamount", bid[7]), (Form + "txt_bidamountword", bid[8]));
         Assert.Equal("/review1", site.Path);
-        foreach (var value in new[] { "Nadia", "4001", "Audit", "Chittagong", "01800000001", "123456789012", "DHA-11-2233", "750000", "seven lakh fifty thousand", DateTime.Now.ToString("yyyy-MM-dd") })
+        foreach (var value in bid.Append(DateTime.Now.ToString("yyyy-MM-dd")))
             Assert.Contains(value, site.Html);
 
         await site.Post("Button1");
         Assert.Equal("/submit", site.Path);
         Assert.Contains("submitted", site.Html);
-        Assert.Equal("4001|Nadia|Audit|Chittagong|01800000001|123456789012|DHA-11-2233|750000|seven lakh fifty thousand",
-            Site.Sql("select MANAGEMENTID,NAME,DEPARTMENT,LOCATION,MOBILE,ETIN,VEHICLENO,BIDAMOUNT,BIDAMOUNTWORD from torbemex where MANAGEMENTID='4001'"));
+        Assert.Equal(string.Join("|", bid), Site.Sql("select NAME,MANAGEMENTID,DEPARTMENT,LOCATION,MOBILE,ETIN,VEHICLENO,BIDAMOUNT,BIDAMOUNTWORD from torbemex where MANAGEMENTID='4001'"));
 
         var again = new Site();
         await again.SignIn("4001", "01800000001");

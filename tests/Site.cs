@@ -11,7 +11,7 @@ public class Site
 
     public static string Sql(string sql)
     {
-        var sqlite = Process.Start(new ProcessStartInfo("sqlite3", new[] { Root + "/src/App_Data/auction.db", sql }) { RedirectStandardOutput = true })!;
+        var sqlite = Process.Start(new ProcessStartInfo("sqlite3", new[] { "-cmd", ".timeout 9000", Root + "/src/App_Data/auction.db", sql }) { RedirectStandardOutput = true })!;
         return sqlite.StandardOutput.ReadToEnd().Trim();
     }
 
@@ -23,13 +23,14 @@ public class Site
 
     public async Task Get(string path) => await Show(await client.GetAsync(path));
 
-    public async Task Post(string button, params (string, string)[] inputs)
+    public async Task Post(string button, params (string, object)[] inputs)
     {
         var form = new MultipartFormDataContent();
         foreach (Match hidden in Regex.Matches(Html, "type=\"hidden\" name=\"(__\\w+)\" id=\"\\w+\" value=\"([^\"]*)\""))
             form.Add(new StringContent(WebUtility.HtmlDecode(hidden.Groups[2].Value)), hidden.Groups[1].Value);
         foreach (var (name, value) in inputs.Append((button, "x")))
-            form.Add(new StringContent(value), name);
+            if (value is byte[] file) form.Add(new ByteArrayContent(file), name, "upload.xls");
+            else form.Add(new StringContent((string)value), name);
         await Show(await client.PostAsync(Path, form));
     }
 
