@@ -12,7 +12,7 @@ namespace TorbeMex
 {
     public partial class uploadEmpData : System.Web.UI.Page
     {
-        private static string ExcelPath;
+        private string ExcelPath { get { return (string)Session["ExcelPath"]; } set { Session["ExcelPath"] = value; } }
 
         protected void Page_Load(object sender, EventArgs e)
         {
@@ -31,6 +31,8 @@ namespace TorbeMex
             OleDbConnection Econ;
             Econ = new OleDbConnection("Provider = Microsoft.ACE.OLEDB.12.0; Data Source = " + ExcelPath + "; Extended Properties=Excel 8.0; Persist Security Info = False");
             Econ.Open();
+            try
+            {
             OleDbCommand ocmd = new OleDbCommand("select * from [Sheet1$]", Econ);
             OleDbDataAdapter oda = new OleDbDataAdapter();
             oda.SelectCommand = ocmd;
@@ -39,7 +41,11 @@ namespace TorbeMex
 
             GridView1.DataSource = ds.Tables[0];
             GridView1.DataBind();
-            Econ.Close();
+            }
+            finally
+            {
+                Econ.Close();
+            }
 
             Label2.Text = "Excel File Has Been Upload and Data Captured";
             GridView1.Visible = true;
@@ -79,6 +85,8 @@ namespace TorbeMex
             OleDbConnection Econ;
             Econ = new OleDbConnection("Provider = Microsoft.ACE.OLEDB.12.0; Data Source = " + ExcelPath + "; Extended Properties=Excel 8.0; Persist Security Info = False");
             Econ.Open();
+            try
+            {
             OleDbCommand ocmd = new OleDbCommand("select * from [Sheet1$]", Econ);
             OleDbDataReader odr = ocmd.ExecuteReader();
 
@@ -93,8 +101,11 @@ namespace TorbeMex
             }
 
             Label3.Text = "Data Has Been Saved Succcessfully in Oracle";
-
-            Econ.Close();
+            }
+            finally
+            {
+                Econ.Close();
+            }
 
 
         }

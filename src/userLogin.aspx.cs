@@ -79,6 +79,8 @@ namespace TorbeMex
             OCmd.Connection = Oconn;
 
             Oconn.Open();
+            try
+            {
             OracleDataReader dr = OCmd.ExecuteReader();
             if (dr.HasRows)
             {
@@ -172,6 +174,11 @@ namespace TorbeMex
             else
             {
                 Label2.Text = "Employee ID doest not exist in database";
+            }
+            }
+            finally
+            {
+                Oconn.Close();
             }
         }
 

@@ -15,6 +15,10 @@ public class AdminTests
         await site.Post("Button1", ("FileUpload1", File.ReadAllBytes(Site.Root + "/tests/employees.xls")));
         Assert.Contains("Excel File Has Been Upload and Data Captured", site.Html);
         Assert.Contains("<td>5002</td><td>Tanvir Hasan</td><td>Engineer</td><td>IT</td><td>G4</td>", site.Html);
+        var other = new Site();
+        await other.Get("adminsLogin");
+        await other.Post("Button1", ("lbl_adminid", "admin1"), ("lbl_password", "s3cret"));
+        await other.Post("Button1", ("FileUpload1", new byte[1]));
         await site.Post("Button2");
         Assert.Contains("Data Has Been Saved Succcessfully in Oracle", site.Html);
 

@@ -29,7 +29,7 @@ public class Site
         foreach (Match hidden in Regex.Matches(Html, "type=\"hidden\" name=\"(__\\w+)\" id=\"\\w+\" value=\"([^\"]*)\""))
             form.Add(new StringContent(WebUtility.HtmlDecode(hidden.Groups[2].Value)), hidden.Groups[1].Value);
         foreach (var (name, value) in inputs.Append((button, "x")))
-            if (value is byte[] file) form.Add(new ByteArrayContent(file), name, "upload.xls");
+            if (value is byte[] file) form.Add(new ByteArrayContent(file), name, $"upload{file.Length}.xls");
             else form.Add(new StringContent((string)value), name);
         await Show(await client.PostAsync(Path, form));
     }
