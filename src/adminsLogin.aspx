@@ -4,8 +4,8 @@
 <head><title>Admin Login</title></head>
 <body>
   <form id="form1" runat="server">
-    Admin ID <asp:TextBox ID="lbl_adminid" runat="server" /><br />
-    Password <asp:TextBox ID="lbl_password" runat="server" TextMode="Password" /><br />
+    Admin ID <asp:TextBox ID="txt_adminid" runat="server" /><br />
+    Password <asp:TextBox ID="txt_password" runat="server" TextMode="Password" /><br />
     <asp:Label ID="Label2" runat="server" /><br />
     <asp:Button ID="Button1" runat="server" Text="Login" OnClick="Button1_Click" />
   </form>

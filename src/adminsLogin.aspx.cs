@@ -14,8 +14,8 @@ namespace TorbeMex
 
             OracleCommand OCmd = new OracleCommand();
             OCmd.CommandText = "select * from syvibex_vehicle_auction_admin where admin_id=:admin_id AND password=:password";
-            OCmd.Parameters.AddWithValue("admin_id", lbl_adminid.Text);
-            OCmd.Parameters.AddWithValue("password", lbl_password.Text);
+            OCmd.Parameters.AddWithValue("admin_id", txt_adminid.Text);
+            OCmd.Parameters.AddWithValue("password", txt_password.Text);
 
             OCmd.Connection = Oconn;
 
@@ -26,7 +26,7 @@ namespace TorbeMex
 
             if (matched)
             {
-                Session["adminid"] = lbl_adminid.Text;
+                Session["adminid"] = txt_adminid.Text;
                 Response.Redirect("uploadEmpData");
             }
             else

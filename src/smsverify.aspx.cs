@@ -29,7 +29,7 @@ namespace TorbeMex
             OCmd.CommandText = "select * from syvibex_vehicle_auction_otp where emp_id=:emp_id AND contactnumber=:contactnumber AND otp=:otp";
             OCmd.Parameters.AddWithValue("emp_id", Session["emp_id"]);
             OCmd.Parameters.AddWithValue("contactnumber", Session["mbl_number"]);
-            OCmd.Parameters.AddWithValue("otp", lbl_otp.Text);
+            OCmd.Parameters.AddWithValue("otp", txt_otp.Text);
 
             OCmd.Connection = Oconn;
 

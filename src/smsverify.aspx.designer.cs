@@ -4,7 +4,7 @@ namespace TorbeMex
     {
         protected global::System.Web.UI.HtmlControls.HtmlForm form1;
         protected global::System.Web.UI.WebControls.Label Label1;
-        protected global::System.Web.UI.WebControls.TextBox lbl_otp;
+        protected global::System.Web.UI.WebControls.TextBox txt_otp;
         protected global::System.Web.UI.WebControls.Label Label2;
         protected global::System.Web.UI.WebControls.Button Button1;
     }

@@ -8,9 +8,9 @@
     <h1><asp:Label ID="Label4" runat="server" Text="SYVIBEX Vehicle Auction" /></h1>
     <h2><asp:Label ID="Label3" runat="server" Text="Employee Login" /></h2>
     <asp:Label ID="Label1" runat="server" Text="Employee ID" />
-    <asp:TextBox ID="lbl_empid" runat="server" /><br />
+    <asp:TextBox ID="txt_empid" runat="server" /><br />
     <asp:Label ID="Label5" runat="server" Text="Mobile Number" />
-    <asp:TextBox ID="lbl_mbl" runat="server" /><br />
+    <asp:TextBox ID="txt_mbl" runat="server" /><br />
     <asp:Label ID="Label2" runat="server" /><br />
     <asp:Button ID="Button1" runat="server" Text="Send OTP" OnClick="Button1_Click" />
     <asp:Image ID="Image3" runat="server" ImageUrl="~/blank.gif" />

@@ -31,7 +31,7 @@ namespace TorbeMex
                 string to = mbl_number;
                 string token = "YOUR_SMS_API_TOKEN";
                 string url;
-                string message1 = Uri.EscapeUriString("Hi " + lbl_empid.Text + message + otp);
+                string message1 = Uri.EscapeUriString("Hi " + txt_empid.Text + message + otp);
                 url = "http://api.greenweb.com.bd/api.php?token=" + token + "&to=" + to + "&message=" + message1; // push sms
                 req = WebRequest.Create(url);
                 response = (HttpWebResponse)req.GetResponse();
@@ -74,7 +74,7 @@ namespace TorbeMex
 
             OracleCommand OCmd = new OracleCommand();
             OCmd.CommandText = "select * from syvibex_vehicle_auction_empdb where emp_id=:emp_id";
-            OCmd.Parameters.AddWithValue("emp_id", lbl_empid.Text);
+            OCmd.Parameters.AddWithValue("emp_id", txt_empid.Text);
 
             OCmd.Connection = Oconn;
 
@@ -86,7 +86,7 @@ namespace TorbeMex
             {
                 OracleCommand OCmd1 = new OracleCommand();
                 OCmd1.CommandText = "select * from syvibex_vehicle_auction_previous where mgt_id=:mgt_id";
-                OCmd1.Parameters.AddWithValue("mgt_id", lbl_empid.Text);
+                OCmd1.Parameters.AddWithValue("mgt_id", txt_empid.Text);
 
                 OCmd1.Connection = Oconn;
 
@@ -100,7 +100,7 @@ namespace TorbeMex
                 {
                     OracleCommand OCmd2 = new OracleCommand();
                     OCmd2.CommandText = "select * from torbemex where MANAGEMENTID=:managementid";
-                    OCmd2.Parameters.AddWithValue("managementid", lbl_empid.Text);
+                    OCmd2.Parameters.AddWithValue("managementid", txt_empid.Text);
 
                     OCmd2.Connection = Oconn;
 
@@ -120,7 +120,7 @@ namespace TorbeMex
                     Session["emp_name"] = dr["emp_name"].ToString();
                     Session["emp_dept"] = dr["emp_dept"].ToString();
                     Session["page_flag"] = "page0";
-                    string mbl = lbl_mbl.Text;
+                    string mbl = txt_mbl.Text;
                     Session["mbl_number"] = mbl;
 
                     // generate otp
@@ -135,7 +135,7 @@ namespace TorbeMex
 
                     OracleCommand OCmd3 = new OracleCommand();
                     OCmd3.CommandText = "select * from syvibex_vehicle_auction_otp where emp_id=:emp_id AND contactnumber=:contactnumber";
-                    OCmd3.Parameters.AddWithValue("emp_id", lbl_empid.Text);
+                    OCmd3.Parameters.AddWithValue("emp_id", txt_empid.Text);
                     OCmd3.Parameters.AddWithValue("contactnumber", mbl);
 
                     OCmd3.Connection = Oconn;
@@ -154,7 +154,7 @@ namespace TorbeMex
                         string sql_otp = "insert into syvibex_vehicle_auction_otp(emp_id,contactnumber,otp) values(:emp_id,:contactnumber,:otp)";
 
                         OCmd4.CommandText = sql_otp;
-                        OCmd4.Parameters.AddWithValue("emp_id", lbl_empid.Text);
+                        OCmd4.Parameters.AddWithValue("emp_id", txt_empid.Text);
                         OCmd4.Parameters.AddWithValue("contactnumber", mbl);
                         OCmd4.Parameters.AddWithValue("otp", Otp);
 

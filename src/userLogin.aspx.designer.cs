@@ -7,9 +7,9 @@ namespace TorbeMex
         protected global::System.Web.UI.WebControls.Label Label4;
         protected global::System.Web.UI.WebControls.Label Label3;
         protected global::System.Web.UI.WebControls.Label Label1;
-        protected global::System.Web.UI.WebControls.TextBox lbl_empid;
+        protected global::System.Web.UI.WebControls.TextBox txt_empid;
         protected global::System.Web.UI.WebControls.Label Label5;
-        protected global::System.Web.UI.WebControls.TextBox lbl_mbl;
+        protected global::System.Web.UI.WebControls.TextBox txt_mbl;
         protected global::System.Web.UI.WebControls.Label Label2;
         protected global::System.Web.UI.WebControls.Button Button1;
         protected global::System.Web.UI.WebControls.Image Image3;

@@ -10,7 +10,7 @@ public class BidTests
         Site.Sql($"insert into syvibex_vehicle_auction_empdb values('{empId}','Nadia','Officer','Audit','G4');");
         var site = new Site();
         await site.SignIn(empId, mobile);
-        await site.Post("Button1", ("lbl_otp", Site.SmsTo(mobile)));
+        await site.Post("Button1", ("txt_otp", Site.SmsTo(mobile)));
         return site;
     }
 

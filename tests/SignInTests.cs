@@ -15,10 +15,10 @@ public class SignInTests
 
         await site.SignIn("2001", "01700000003");
         Assert.Equal("/smsverify", site.Path);
-        await site.Post("Button1", ("lbl_otp", "wrong"));
+        await site.Post("Button1", ("txt_otp", "wrong"));
         Assert.Equal("/smsverify", site.Path);
         Assert.Contains("Wrong OTP", site.Html);
-        await site.Post("Button1", ("lbl_otp", Site.SmsTo("01700000003")));
+        await site.Post("Button1", ("txt_otp", Site.SmsTo("01700000003")));
         Assert.Equal("/Default", site.Path);
     }
 }

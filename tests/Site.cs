@@ -43,6 +43,6 @@ public class Site
     public async Task SignIn(string empId, string mobile)
     {
         await Get("userLogin");
-        await Post("Button1", ("lbl_empid", empId), ("lbl_mbl", mobile));
+        await Post("Button1", ("txt_empid", empId), ("txt_mbl", mobile));
     }
 }
