@@ -11,7 +11,7 @@ namespace TorbeMex
     {
         protected void Page_Load(object sender, EventArgs e)
         {
-            if ((string)Session["emp_id"] == null)
+            if (Session["emp_id"] == null)
             {
                 Response.Redirect("userLogin");
             }
@@ -22,8 +22,7 @@ namespace TorbeMex
             }
             review_date.Text = DateTime.Now.ToString("yyyy-MM-dd h:mm:ss tt");
 
-            List<string> fdata = new List<string>();
-            fdata = (List<string>)Session["FormData"];
+            List<string> fdata = (List<string>)Session["FormData"];
             try
             {
                 review_empname.Text = fdata.ElementAt(0);

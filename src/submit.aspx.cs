@@ -11,7 +11,7 @@ namespace TorbeMex
 
         protected void Page_Load(object sender, EventArgs e)
         {
-            if ((string)Session["emp_id"] == null)
+            if (Session["emp_id"] == null)
             {
                 Response.Redirect("userLogin");
             }

@@ -16,7 +16,7 @@ namespace TorbeMex
 
         protected void Page_Load(object sender, EventArgs e)
         {
-            if ((string)Session["adminid"] == null)
+            if (Session["adminid"] == null)
             {
                 Response.Redirect("adminsLogin");
             }

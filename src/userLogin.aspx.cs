@@ -28,11 +28,10 @@ namespace TorbeMex
             try
             {
                 string message = " Welcome to SYVIBEX Vehicle Auction. Your otp: ";
-                string to = mbl_number;
                 string token = "YOUR_SMS_API_TOKEN";
                 string url;
                 string message1 = Uri.EscapeUriString("Hi " + txt_empid.Text + message + otp);
-                url = "http://api.greenweb.com.bd/api.php?token=" + token + "&to=" + to + "&message=" + message1; // push sms
+                url = "http://api.greenweb.com.bd/api.php?token=" + token + "&to=" + mbl_number + "&message=" + message1; // push sms
                 req = WebRequest.Create(url);
                 response = (HttpWebResponse)req.GetResponse();
                 Stream stream = response.GetResponseStream();
