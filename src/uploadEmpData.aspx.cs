@@ -59,11 +59,11 @@ namespace TorbeMex
             string sql = "insert into syvibex_vehicle_auction_empdb(emp_id,emp_name,emp_dgn,emp_dept,emp_grade) values(:emp_id,:emp_name,:emp_dgn,:emp_dept,:emp_grade)";
 
             
-            string conn11 = ConfigurationManager.ConnectionStrings["myConnectionString"].ConnectionString;
+            string oradb = ConfigurationManager.ConnectionStrings["myConnectionString"].ConnectionString;
 
-            OracleConnection Oconn11 = new OracleConnection(conn11);
+            OracleConnection Oconn = new OracleConnection(oradb);
 
-            Oconn11.Open();
+            Oconn.Open();
 
             OracleCommand cmd = new OracleCommand();
             cmd.CommandText = sql;
@@ -72,9 +72,9 @@ namespace TorbeMex
             cmd.Parameters.AddWithValue("emp_dgn", designation);
             cmd.Parameters.AddWithValue("emp_dept", department);
             cmd.Parameters.AddWithValue("emp_grade", grade);
-            cmd.Connection = Oconn11;
+            cmd.Connection = Oconn;
             cmd.ExecuteNonQuery();
-            Oconn11.Close();
+            Oconn.Close();
 
         }
 
